@@ -139,7 +139,7 @@ namespace ITAD
 
             dGvHeadOffice.Columns[0].Width = 230;
             dGvHeadOffice.Columns[1].Width = 290;
-            dGvHeadOffice.Columns[2].Width = 1;
+            dGvHeadOffice.Columns[2].Width = 5;
             dGvHeadOffice.Columns[2].Visible = false;
 
             // default row font
@@ -195,7 +195,7 @@ namespace ITAD
             dbGridPlan.Columns[2].Name = "고객명";
             dbGridPlan.Columns[3].Name = "파레트";
 
-            dbGridPlan.Columns[0].Width = 1;
+            dbGridPlan.Columns[0].Width = 5;
             dbGridPlan.Columns[1].Width = 150;
             dbGridPlan.Columns[2].Width = 280;
             dbGridPlan.Columns[3].Width = 80;
@@ -590,6 +590,11 @@ namespace ITAD
                      ", networkreal = @networkreal, etcreal = @etcreal" +
                      " where label = @label";
 
+            if (Conn.State == ConnectionState.Closed)
+            {
+                Conn.Open();
+            }
+
             SqlCommand command = new SqlCommand(strSql, Conn);
             command.Parameters.AddWithValue("@stockeddate", strUpdDate);
             command.Parameters.AddWithValue("@desktopreal", txtDesktopReal.Text);
@@ -614,6 +619,11 @@ namespace ITAD
         }
         private void gridStockedLoad()
         {
+            if (Conn.State == ConnectionState.Closed)
+            {
+                Conn.Open();
+            }
+
             gridStockedInit();
 
             string strSql = @"SELECT p1.user_num, p1.user_name, p1.label, p1.regdate, p1.weight, desktopreal, notebookreal, serverreal, diskreal, monitorreal, networkreal, ISNULL(p2.photo, '') photo, p2.[end] " +
@@ -650,7 +660,7 @@ namespace ITAD
             dbGridStocked.Columns[11].Name = "사진";
             dbGridStocked.Columns[12].Name = "완료";
 
-            dbGridStocked.Columns[0].Width = 1;
+            dbGridStocked.Columns[0].Width = 5;
             dbGridStocked.Columns[1].Width = 240;
             dbGridStocked.Columns[2].Width = 160;
             dbGridStocked.Columns[3].Width = 150;
@@ -661,7 +671,7 @@ namespace ITAD
             dbGridStocked.Columns[8].Width = 99;
             dbGridStocked.Columns[9].Width = 99;
             dbGridStocked.Columns[10].Width = 50;
-            dbGridStocked.Columns[11].Width = 1;
+            dbGridStocked.Columns[11].Width = 5;
             dbGridStocked.Columns[12].Width = 80;
             dbGridStocked.Columns[0].Visible = false;
             dbGridStocked.Columns[11].Visible = false;
@@ -985,8 +995,8 @@ namespace ITAD
                             }
 
 
-                            // PDF 이력 검색
-                            strYmd = string.Format(DateTime.Now.ToString("yyyy-MM-dd"), "%Y-%m-%d").Replace("-", "");
+                            // PDF 이력 검색 (PDF 의 date 는 yyyy-MM-dd HH:mm:ss)
+                            strYmd = string.Format(DateTime.Now.ToString("yyyy-MM-dd"), "%Y-%m-%d");
 
                             strSql = "SELECT TOP 1 customer, date FROM PDF where customer = @customer " +
                                      "AND date like '%" + strYmd + "%' ;";
@@ -1866,7 +1876,11 @@ namespace ITAD
 
             MessageBox.Show(file + @"으로 PDF Downloaded !!");
             //open file
-            System.Diagnostics.Process.Start(file);
+            if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+                System.Diagnostics.Process.Start(file);
+            else
+                // Mono hands a document to no desktop program by itself; xdg-open does.
+                System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
         }
 
         private void dGvHeadOffice_Click(object sender, EventArgs e)
@@ -1904,6 +1918,11 @@ namespace ITAD
                 return;
 
             var palette = dGvPltList.Rows[iRowIndex].Cells[2].FormattedValue.ToString();
+            if (Conn.State == ConnectionState.Closed)
+            {
+                Conn.Open();
+            }
+
             string strSql = @"SELECT desktopreal, notebookreal , serverreal, monitorreal, networkreal " +
                              @" FROM planitad WHERE label = @label ";
 
@@ -1934,6 +1953,10 @@ namespace ITAD
 
         private void ListIncomingStock_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises FormClosing again; Mono does not guard that re-entry.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
+
             // The serial port is stopped before exit so COM1 is released. ComPortListening also
             // adds this handler a second time, so it can run twice.
             if (_spManager != null)
