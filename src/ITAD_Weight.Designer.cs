@@ -223,7 +223,7 @@ namespace ITAD
             this.dGvPltList.Location = new System.Drawing.Point(22, 508);
             this.dGvPltList.Name = "dGvPltList";
             this.dGvPltList.RowHeadersWidth = 4;
-            this.dGvPltList.RowTemplate.Height = 23;
+            this.dGvPltList.RowTemplate.Height = 25;
             this.dGvPltList.Size = new System.Drawing.Size(533, 378);
             this.dGvPltList.TabIndex = 116;
             this.dGvPltList.Click += new System.EventHandler(this.dGvPltList_Click);
@@ -248,7 +248,7 @@ namespace ITAD
             this.dGvHeadOffice.Location = new System.Drawing.Point(22, 64);
             this.dGvHeadOffice.Name = "dGvHeadOffice";
             this.dGvHeadOffice.RowHeadersWidth = 4;
-            this.dGvHeadOffice.RowTemplate.Height = 23;
+            this.dGvHeadOffice.RowTemplate.Height = 25;
             this.dGvHeadOffice.Size = new System.Drawing.Size(533, 428);
             this.dGvHeadOffice.TabIndex = 115;
             this.dGvHeadOffice.Click += new System.EventHandler(this.dGvHeadOffice_Click);
@@ -853,7 +853,7 @@ namespace ITAD
             this.dbGridStocked.Location = new System.Drawing.Point(590, 59);
             this.dbGridStocked.Name = "dbGridStocked";
             this.dbGridStocked.RowHeadersWidth = 20;
-            this.dbGridStocked.RowTemplate.Height = 23;
+            this.dbGridStocked.RowTemplate.Height = 25;
             this.dbGridStocked.Size = new System.Drawing.Size(1261, 483);
             this.dbGridStocked.TabIndex = 72;
             this.dbGridStocked.Click += new System.EventHandler(this.dbGridStocked_Click);
@@ -1305,7 +1305,7 @@ namespace ITAD
             this.dbGridPlan.Location = new System.Drawing.Point(17, 59);
             this.dbGridPlan.Name = "dbGridPlan";
             this.dbGridPlan.RowHeadersWidth = 20;
-            this.dbGridPlan.RowTemplate.Height = 23;
+            this.dbGridPlan.RowTemplate.Height = 25;
             this.dbGridPlan.Size = new System.Drawing.Size(546, 483);
             this.dbGridPlan.TabIndex = 67;
             this.dbGridPlan.Click += new System.EventHandler(this.dbGridPlan_Click);

@@ -7,9 +7,10 @@ bash "$root/stubs/Scale/build.sh"
 bash "$root/stubs/Mpr/build.sh"
 dotnet build "$root/stubs/SqlServer" -nologo -v q
 if [ -z "$DISPLAY" ]; then
-  Xvfb :97 -screen 0 1920x1080x24 -nolisten tcp & xvfb=$!
-  trap 'kill $xvfb' EXIT
-  export DISPLAY=:97
+  n=90; while [ -e /tmp/.X11-unix/X$n ]; do n=$((n + 1)); done
+  Xvfb :$n -screen 0 1920x1200x24 -nolisten tcp & xvfb=$!
+  trap 'kill $xvfb 2>/dev/null; true' EXIT
+  export DISPLAY=:$n
 fi
 export LD_PRELOAD="$root/stubs/Scale/bin/libmodemlines.so" LD_LIBRARY_PATH="$root/stubs/Mpr/bin"
 dotnet test "$root/tests/ITAD.Tests" -nologo

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -243,6 +244,38 @@ namespace ITAD.Tests
             Assert.Empty(app.Click("btnPrintLabel"));
             Assert.Equal(printed + Scalar("SELECT zpl FROM palettelabel WHERE label = @p0", first) + Environment.NewLine,
                 File.ReadAllText(app.PrinterFile));
+        }
+
+        [Fact]
+        public void QuitEndsTheProgramCleanly()
+        {
+            // A second program, started as README's start command does, in a folder with a scale of its own.
+            var work = Path.Combine(app.Work, "quit");
+            Directory.CreateDirectory(work);
+            Bash($"\"{Root}/stubs/Scale/scale.sh\" \"{work}\"");
+            var program = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ITAD.exe")}\"")
+                { WorkingDirectory = work, UseShellExecute = false, RedirectStandardError = true });
+            // It opens where this test's form is, which moves aside so that the click reaches the new one.
+            var button = app.On(() =>
+            {
+                var b = app.Find<Button>("btnIncoming");
+                var center = b.PointToScreen(new Point(b.Width / 2, b.Height / 2));
+                app.Form.Left -= 4000;
+                return center;
+            });
+            try
+            {
+                Bash("for i in $(seq 120); do [ $(xdotool search --onlyvisible --name ITAD | wc -l) = 2 ] && break; sleep 0.5; done; " +
+                     $"[ $i != 120 ] && sleep 1 && xdotool mousemove {button.X} {button.Y} click 1");
+            }
+            finally
+            {
+                app.On(() => app.Form.Left += 4000);
+            }
+
+            Assert.True(program.WaitForExit(30000), "the program did not end");
+            Assert.DoesNotContain("Exception", program.StandardError.ReadToEnd());
+            Bash($"kill $(cat \"{work}/scale.pid\")");
         }
 
         [Fact]
