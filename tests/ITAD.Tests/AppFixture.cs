@@ -209,17 +209,7 @@ namespace ITAD.Tests
             }
         }
 
-        public static void Exec(string sql, params object[] values)
-        {
-            using (var conn = new SqlConnection(Connection))
-            using (var cmd = new SqlCommand(sql, conn))
-            {
-                for (var i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
+        public static void Exec(string sql, params object[] values) => Scalar(sql, values);
     }
 
     [CollectionDefinition("app")]
