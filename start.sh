@@ -19,7 +19,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
 fi
 [ -f scale.pid ] && kill -0 "$(cat scale.pid)" 2>/dev/null || bash "$root/stubs/Scale/scale.sh" "$run" > /dev/null
 if [ -z "$DISPLAY" ]; then
-  Xvfb :99 -screen 0 1920x1200x24 -nolisten tcp & export DISPLAY=:99
+  Xvfb :99 -screen 0 1920x1200x24 -nolisten tcp -noreset & export DISPLAY=:99
 fi
 export ZEBRA_PRINTER_FILE="$run/printer.txt" FONTCONFIG_FILE="$root/fonts.conf"
 export LD_PRELOAD="$root/stubs/Scale/bin/libmodemlines.so" LD_LIBRARY_PATH="$root/stubs/Mpr/bin"

@@ -258,7 +258,7 @@ namespace ITAD
             // 
             this.label7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label7.Font = new System.Drawing.Font("굴림", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label7.ForeColor = System.Drawing.Color.Transparent;
+            this.label7.ForeColor = System.Drawing.Color.White;
             this.label7.Location = new System.Drawing.Point(21, 19);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(160, 45);
@@ -353,7 +353,7 @@ namespace ITAD
             // 
             this.label97.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label97.Font = new System.Drawing.Font("굴림", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label97.ForeColor = System.Drawing.Color.Transparent;
+            this.label97.ForeColor = System.Drawing.Color.White;
             this.label97.Location = new System.Drawing.Point(925, 65);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(297, 83);
@@ -414,7 +414,7 @@ namespace ITAD
             // 
             this.label74.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label74.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label74.ForeColor = System.Drawing.Color.Transparent;
+            this.label74.ForeColor = System.Drawing.Color.White;
             this.label74.Location = new System.Drawing.Point(17, 21);
             this.label74.Name = "label74";
             this.label74.Size = new System.Drawing.Size(143, 40);
@@ -426,7 +426,7 @@ namespace ITAD
             // 
             this.label75.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label75.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label75.ForeColor = System.Drawing.Color.Transparent;
+            this.label75.ForeColor = System.Drawing.Color.White;
             this.label75.Location = new System.Drawing.Point(293, 20);
             this.label75.Name = "label75";
             this.label75.Size = new System.Drawing.Size(143, 40);
@@ -476,7 +476,7 @@ namespace ITAD
             // 
             this.label77.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label77.Font = new System.Drawing.Font("굴림", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label77.ForeColor = System.Drawing.Color.Transparent;
+            this.label77.ForeColor = System.Drawing.Color.White;
             this.label77.Location = new System.Drawing.Point(563, 20);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(143, 40);
@@ -488,7 +488,7 @@ namespace ITAD
             // 
             this.label78.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label78.Font = new System.Drawing.Font("굴림", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label78.ForeColor = System.Drawing.Color.Transparent;
+            this.label78.ForeColor = System.Drawing.Color.White;
             this.label78.Location = new System.Drawing.Point(293, 20);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(143, 40);
@@ -500,7 +500,7 @@ namespace ITAD
             // 
             this.label79.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label79.Font = new System.Drawing.Font("굴림", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label79.ForeColor = System.Drawing.Color.Transparent;
+            this.label79.ForeColor = System.Drawing.Color.White;
             this.label79.Location = new System.Drawing.Point(17, 20);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(143, 40);
@@ -558,7 +558,7 @@ namespace ITAD
             // label84
             // 
             this.label84.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label84.ForeColor = System.Drawing.Color.Transparent;
+            this.label84.ForeColor = System.Drawing.Color.White;
             this.label84.Location = new System.Drawing.Point(318, 186);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(45, 21);
@@ -578,7 +578,7 @@ namespace ITAD
             // label85
             // 
             this.label85.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label85.ForeColor = System.Drawing.Color.Transparent;
+            this.label85.ForeColor = System.Drawing.Color.White;
             this.label85.Location = new System.Drawing.Point(16, 186);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(84, 21);
@@ -598,7 +598,7 @@ namespace ITAD
             // label86
             // 
             this.label86.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label86.ForeColor = System.Drawing.Color.Transparent;
+            this.label86.ForeColor = System.Drawing.Color.White;
             this.label86.Location = new System.Drawing.Point(318, 155);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(45, 21);
@@ -618,7 +618,7 @@ namespace ITAD
             // label87
             // 
             this.label87.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label87.ForeColor = System.Drawing.Color.Transparent;
+            this.label87.ForeColor = System.Drawing.Color.White;
             this.label87.Location = new System.Drawing.Point(16, 155);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(84, 21);
@@ -639,7 +639,7 @@ namespace ITAD
             // 
             this.label88.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label88.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label88.ForeColor = System.Drawing.Color.Transparent;
+            this.label88.ForeColor = System.Drawing.Color.White;
             this.label88.Location = new System.Drawing.Point(488, 105);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(96, 33);
@@ -659,7 +659,7 @@ namespace ITAD
             // 
             this.label89.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label89.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label89.ForeColor = System.Drawing.Color.Transparent;
+            this.label89.ForeColor = System.Drawing.Color.White;
             this.label89.Location = new System.Drawing.Point(17, 105);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(144, 33);
@@ -679,7 +679,7 @@ namespace ITAD
             // 
             this.label90.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label90.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label90.ForeColor = System.Drawing.Color.Transparent;
+            this.label90.ForeColor = System.Drawing.Color.White;
             this.label90.Location = new System.Drawing.Point(488, 62);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(96, 35);
@@ -699,7 +699,7 @@ namespace ITAD
             // 
             this.label91.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label91.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label91.ForeColor = System.Drawing.Color.Transparent;
+            this.label91.ForeColor = System.Drawing.Color.White;
             this.label91.Location = new System.Drawing.Point(17, 62);
             this.label91.Name = "label91";
             this.label91.Size = new System.Drawing.Size(144, 35);
@@ -719,7 +719,7 @@ namespace ITAD
             // 
             this.label92.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label92.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label92.ForeColor = System.Drawing.Color.Transparent;
+            this.label92.ForeColor = System.Drawing.Color.White;
             this.label92.Location = new System.Drawing.Point(488, 18);
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(96, 38);
@@ -739,7 +739,7 @@ namespace ITAD
             // 
             this.label93.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label93.Font = new System.Drawing.Font("굴림", 20.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label93.ForeColor = System.Drawing.Color.Transparent;
+            this.label93.ForeColor = System.Drawing.Color.White;
             this.label93.Location = new System.Drawing.Point(17, 18);
             this.label93.Name = "label93";
             this.label93.Size = new System.Drawing.Size(143, 38);
@@ -751,7 +751,7 @@ namespace ITAD
             // 
             this.label94.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label94.Font = new System.Drawing.Font("굴림", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.label94.ForeColor = System.Drawing.Color.Transparent;
+            this.label94.ForeColor = System.Drawing.Color.White;
             this.label94.Location = new System.Drawing.Point(57, 13);
             this.label94.Name = "label94";
             this.label94.Size = new System.Drawing.Size(160, 45);
@@ -836,7 +836,7 @@ namespace ITAD
             // label28
             // 
             this.label28.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label28.ForeColor = System.Drawing.Color.Transparent;
+            this.label28.ForeColor = System.Drawing.Color.White;
             this.label28.Location = new System.Drawing.Point(590, 17);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(226, 40);
@@ -883,7 +883,7 @@ namespace ITAD
             // label3
             // 
             this.label3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label3.ForeColor = System.Drawing.Color.Transparent;
+            this.label3.ForeColor = System.Drawing.Color.White;
             this.label3.Location = new System.Drawing.Point(1042, 10);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(86, 40);
@@ -894,7 +894,7 @@ namespace ITAD
             // label8
             // 
             this.label8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label8.ForeColor = System.Drawing.Color.Transparent;
+            this.label8.ForeColor = System.Drawing.Color.White;
             this.label8.Location = new System.Drawing.Point(820, 10);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(86, 39);
@@ -905,7 +905,7 @@ namespace ITAD
             // label9
             // 
             this.label9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label9.ForeColor = System.Drawing.Color.Transparent;
+            this.label9.ForeColor = System.Drawing.Color.White;
             this.label9.Location = new System.Drawing.Point(927, 10);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(86, 40);
@@ -916,7 +916,7 @@ namespace ITAD
             // label6
             // 
             this.label6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label6.ForeColor = System.Drawing.Color.Transparent;
+            this.label6.ForeColor = System.Drawing.Color.White;
             this.label6.Location = new System.Drawing.Point(472, 10);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(86, 40);
@@ -927,7 +927,7 @@ namespace ITAD
             // label5
             // 
             this.label5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label5.ForeColor = System.Drawing.Color.Transparent;
+            this.label5.ForeColor = System.Drawing.Color.White;
             this.label5.Location = new System.Drawing.Point(249, 10);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(86, 39);
@@ -938,7 +938,7 @@ namespace ITAD
             // label2
             // 
             this.label2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label2.ForeColor = System.Drawing.Color.Transparent;
+            this.label2.ForeColor = System.Drawing.Color.White;
             this.label2.Location = new System.Drawing.Point(361, 10);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(86, 40);
@@ -1061,7 +1061,7 @@ namespace ITAD
             // 
             this.label18.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
             this.label18.Enabled = false;
-            this.label18.ForeColor = System.Drawing.Color.Transparent;
+            this.label18.ForeColor = System.Drawing.Color.White;
             this.label18.Location = new System.Drawing.Point(17, 116);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(197, 40);
@@ -1073,7 +1073,7 @@ namespace ITAD
             // label19
             // 
             this.label19.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label19.ForeColor = System.Drawing.Color.Transparent;
+            this.label19.ForeColor = System.Drawing.Color.White;
             this.label19.Location = new System.Drawing.Point(17, 15);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(197, 40);
@@ -1084,7 +1084,7 @@ namespace ITAD
             // label20
             // 
             this.label20.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label20.ForeColor = System.Drawing.Color.Transparent;
+            this.label20.ForeColor = System.Drawing.Color.White;
             this.label20.Location = new System.Drawing.Point(17, 66);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(197, 40);
@@ -1193,7 +1193,7 @@ namespace ITAD
             // label1
             // 
             this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label1.ForeColor = System.Drawing.Color.Transparent;
+            this.label1.ForeColor = System.Drawing.Color.White;
             this.label1.Location = new System.Drawing.Point(15, 167);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(198, 39);
@@ -1222,7 +1222,7 @@ namespace ITAD
             // label22
             // 
             this.label22.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label22.ForeColor = System.Drawing.Color.Transparent;
+            this.label22.ForeColor = System.Drawing.Color.White;
             this.label22.Location = new System.Drawing.Point(16, 116);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(197, 39);
@@ -1233,7 +1233,7 @@ namespace ITAD
             // label23
             // 
             this.label23.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label23.ForeColor = System.Drawing.Color.Transparent;
+            this.label23.ForeColor = System.Drawing.Color.White;
             this.label23.Location = new System.Drawing.Point(16, 66);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(197, 38);
@@ -1244,7 +1244,7 @@ namespace ITAD
             // label24
             // 
             this.label24.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label24.ForeColor = System.Drawing.Color.Transparent;
+            this.label24.ForeColor = System.Drawing.Color.White;
             this.label24.Location = new System.Drawing.Point(16, 15);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(197, 40);
@@ -1277,7 +1277,7 @@ namespace ITAD
             // label44
             // 
             this.label44.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label44.ForeColor = System.Drawing.Color.Transparent;
+            this.label44.ForeColor = System.Drawing.Color.White;
             this.label44.Location = new System.Drawing.Point(33, 291);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(197, 40);
@@ -1288,7 +1288,7 @@ namespace ITAD
             // label48
             // 
             this.label48.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label48.ForeColor = System.Drawing.Color.Transparent;
+            this.label48.ForeColor = System.Drawing.Color.White;
             this.label48.Location = new System.Drawing.Point(17, 16);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(168, 40);
@@ -1375,7 +1375,7 @@ namespace ITAD
             // label4
             // 
             this.label4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label4.ForeColor = System.Drawing.Color.Transparent;
+            this.label4.ForeColor = System.Drawing.Color.White;
             this.label4.Location = new System.Drawing.Point(319, 168);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(69, 21);
@@ -1393,7 +1393,7 @@ namespace ITAD
             // label41
             // 
             this.label41.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label41.ForeColor = System.Drawing.Color.Transparent;
+            this.label41.ForeColor = System.Drawing.Color.White;
             this.label41.Location = new System.Drawing.Point(17, 168);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(84, 21);
@@ -1469,7 +1469,7 @@ namespace ITAD
             // label39
             // 
             this.label39.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label39.ForeColor = System.Drawing.Color.Transparent;
+            this.label39.ForeColor = System.Drawing.Color.White;
             this.label39.Location = new System.Drawing.Point(319, 134);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(69, 21);
@@ -1487,7 +1487,7 @@ namespace ITAD
             // label40
             // 
             this.label40.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label40.ForeColor = System.Drawing.Color.Transparent;
+            this.label40.ForeColor = System.Drawing.Color.White;
             this.label40.Location = new System.Drawing.Point(17, 134);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(84, 21);
@@ -1507,7 +1507,7 @@ namespace ITAD
             // label37
             // 
             this.label37.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label37.ForeColor = System.Drawing.Color.Transparent;
+            this.label37.ForeColor = System.Drawing.Color.White;
             this.label37.Location = new System.Drawing.Point(319, 104);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(69, 21);
@@ -1525,7 +1525,7 @@ namespace ITAD
             // label38
             // 
             this.label38.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label38.ForeColor = System.Drawing.Color.Transparent;
+            this.label38.ForeColor = System.Drawing.Color.White;
             this.label38.Location = new System.Drawing.Point(17, 104);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(84, 21);
@@ -1545,7 +1545,7 @@ namespace ITAD
             // label35
             // 
             this.label35.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label35.ForeColor = System.Drawing.Color.Transparent;
+            this.label35.ForeColor = System.Drawing.Color.White;
             this.label35.Location = new System.Drawing.Point(319, 72);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(69, 21);
@@ -1563,7 +1563,7 @@ namespace ITAD
             // label36
             // 
             this.label36.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label36.ForeColor = System.Drawing.Color.Transparent;
+            this.label36.ForeColor = System.Drawing.Color.White;
             this.label36.Location = new System.Drawing.Point(17, 72);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(84, 21);
@@ -1583,7 +1583,7 @@ namespace ITAD
             // label33
             // 
             this.label33.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label33.ForeColor = System.Drawing.Color.Transparent;
+            this.label33.ForeColor = System.Drawing.Color.White;
             this.label33.Location = new System.Drawing.Point(319, 15);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(68, 40);
@@ -1601,7 +1601,7 @@ namespace ITAD
             // label34
             // 
             this.label34.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(69)))), ((int)(((byte)(131)))), ((int)(((byte)(180)))));
-            this.label34.ForeColor = System.Drawing.Color.Transparent;
+            this.label34.ForeColor = System.Drawing.Color.White;
             this.label34.Location = new System.Drawing.Point(17, 15);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(86, 40);

@@ -1176,6 +1176,7 @@ namespace ITAD
 
                     ZebraPrinter printer = ZebraPrinterFactory.GetInstance(printerConnection);
                     printer.SendCommand(strZpl, "UTF-8");
+                    return true;
                 }
                 else if (string.IsNullOrWhiteSpace(strSymbol) && !string.IsNullOrWhiteSpace(strPrintName))
                 {
@@ -1190,8 +1191,8 @@ namespace ITAD
             {
                 MessageBox.Show(ex.Message);
             }
-            // The result is false on every path, so callers cannot use it to tell whether printing
-            // worked.
+            // The result is true once the ZPL has been sent, false when no printer is connected or
+            // sending failed.
             return false;
         }
         public void updateWorklabel(string strlabelno)
@@ -1354,10 +1355,9 @@ namespace ITAD
                 if (!Directory.Exists(target_path))
                     Directory.CreateDirectory(target_path);
 
-                // The copy task is not awaited, so the network connection can be disposed while
-                // the copy is still running. FileMode.CreateNew also makes the copy throw if the
-                // target file already exists.
-                var task = CopyFileAsync(sourceFile, destFile);
+                // The copy is waited for, so it ends before the network connection is disposed.
+                // FileMode.CreateNew makes the copy throw if the target file already exists.
+                CopyFileAsync(sourceFile, destFile).GetAwaiter().GetResult();
             }
         }
 
@@ -1879,8 +1879,9 @@ namespace ITAD
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
                 System.Diagnostics.Process.Start(file);
             else
-                // Mono hands a document to no desktop program by itself; xdg-open does.
-                System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
+                // Mono hands a document to no desktop program by itself; gio does, given the full
+                // path (xdg-open turns the backslashes of the name into escapes).
+                System.Diagnostics.Process.Start("gio", "open \"" + Path.GetFullPath(file) + "\"");
         }
 
         private void dGvHeadOffice_Click(object sender, EventArgs e)

@@ -8,7 +8,9 @@ bash "$root/stubs/Mpr/build.sh"
 dotnet build "$root/stubs/SqlServer" -nologo -v q
 if [ -z "$DISPLAY" ]; then
   n=90; while [ -e /tmp/.X11-unix/X$n ]; do n=$((n + 1)); done
-  Xvfb :$n -screen 0 1920x1200x24 -nolisten tcp & xvfb=$!
+  # -noreset: Xvfb resets when its last client leaves, and drops a client that connects meanwhile.
+  # libgdiplus opens and closes a display connection just before WinForms opens its own.
+  Xvfb :$n -screen 0 1920x1200x24 -nolisten tcp -noreset & xvfb=$!
   trap 'kill $xvfb 2>/dev/null; true' EXIT
   export DISPLAY=:$n
 fi

@@ -60,20 +60,30 @@ namespace ITAD.Tests
             Environment.SetEnvironmentVariable("ZEBRA_PRINTER_FILE", PrinterFile);
 
             var shown = new ManualResetEventSlim();
+            Exception ended = null;
             var ui = new Thread(() =>
             {
-                Form = new ITAD_Weight();
-                Form.Shown += (s, e) =>
+                try
                 {
-                    foreach (var grid in new[] { "dGvHeadOffice", "dbGridPlan", "dbGridStocked" })
-                        AtStart[grid] = Rows(grid);
+                    Form = new ITAD_Weight();
+                    Form.Shown += (s, e) =>
+                    {
+                        foreach (var grid in new[] { "dGvHeadOffice", "dbGridPlan", "dbGridStocked" })
+                            AtStart[grid] = Rows(grid);
+                        shown.Set();
+                    };
+                    Application.Run(Form);
+                }
+                catch (Exception e)
+                {
+                    ended = e;
                     shown.Set();
-                };
-                Application.Run(Form);
+                }
             }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(shown.Wait(TimeSpan.FromSeconds(120)), "the form was not shown");
+            Assert.True(ended == null, "the UI thread ended: " + ended);
         }
 
         public void Dispose()

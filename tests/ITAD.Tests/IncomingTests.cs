@@ -143,8 +143,8 @@ namespace ITAD.Tests
         {
             var shim = Path.Combine(app.Work, "desktop");
             Directory.CreateDirectory(shim);
-            File.WriteAllText(Path.Combine(shim, "xdg-open"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + app.Work + "/opened.txt\"\n");
-            Bash($"chmod +x \"{shim}/xdg-open\"");
+            File.WriteAllText(Path.Combine(shim, "gio"), "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"" + app.Work + "/opened.txt\"\n");
+            Bash($"chmod +x \"{shim}/gio\"");
             Environment.SetEnvironmentVariable("PATH", shim + ":" + Environment.GetEnvironmentVariable("PATH"));
             Exec("INSERT INTO PDF(customer, date) VALUES('시작고객', '2020-01-02 08:00:00')");
             app.Click("btnRetry");
@@ -153,8 +153,10 @@ namespace ITAD.Tests
 
             var file = @"C:\temp\시작고객\20200101090000.pdf";
             Assert.Equal(new[] { file + "으로 PDF Downloaded !!" }, messages);
-            Assert.Equal(File.ReadAllBytes("C:\\\\VELVIVIO_ITAD\\\\no.pdf"), File.ReadAllBytes(file));
-            WaitFor(() => Assert.Equal(file, File.ReadAllText(Path.Combine(app.Work, "opened.txt")).Trim()));
+            // gio is handed the full path of the written file.
+            var opened = new[] { "open", Path.Combine(app.Work, file) };
+            WaitFor(() => Assert.Equal(opened, File.ReadAllLines(Path.Combine(app.Work, "opened.txt"))));
+            Assert.Equal(File.ReadAllBytes("C:\\\\VELVIVIO_ITAD\\\\no.pdf"), File.ReadAllBytes(opened[1]));
 
             messages = app.ClickRow("dGvHeadOffice", HeadOfficeRow("2020-01-02 08:00:00"), "OnDoubleClick");
             Assert.Equal(new[] { "본사 계근증이 등록되지 않았습니다." }, messages);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 using static ITAD.Tests.AppFixture;
 
@@ -37,12 +38,15 @@ namespace ITAD.Tests
             var share = Path.Combine(app.Work, "share");
             var target = Path.Combine(app.Work, "photos");
             Directory.CreateDirectory(share);
-            File.WriteAllBytes(Path.Combine(share, "B1.png"), new byte[] { 1, 2, 3 });
+            var photo = new byte[1 << 23];
+            new Random(1).NextBytes(photo);
+            File.WriteAllBytes(Path.Combine(share, "B1.png"), photo);
             ITAD_Weight.networkPath = share;
 
             ITAD_Weight.copyPltPhoto("B1.png", share, target);
 
-            WaitFor(() => Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(target, "B1.png"))));
+            // The whole file is there when the call returns.
+            Assert.Equal(photo, File.ReadAllBytes(Path.Combine(target, "B1.png")));
         }
 
         [Fact]
@@ -60,8 +64,26 @@ namespace ITAD.Tests
             Assert.Contains("시작고객", names);
             Assert.Empty(ITAD_Weight.LoaderDataSet("SELECT nosuchcolumn FROM customer").Tables);
 
-            Assert.False(app.Form.printWorkLabel(label, "^XA^FDreprint^FS^XZ"));
+            Assert.True(app.Form.printWorkLabel(label, "^XA^FDreprint^FS^XZ"));
             Assert.EndsWith("^XA^FDreprint^FS^XZ" + Environment.NewLine, File.ReadAllText(app.PrinterFile));
+
+            // No printer found at start: the user is told, nothing is sent and the result is false.
+            var symbol = typeof(ITAD_Weight).GetField("strSymbol", BindingFlags.NonPublic | BindingFlags.Instance);
+            var found = symbol.GetValue(app.Form);
+            symbol.SetValue(app.Form, string.Empty);
+            var printed = File.ReadAllText(app.PrinterFile);
+            var result = true;
+            try
+            {
+                Assert.Equal(new[] { "제브라 라벨 프린터가 연결되어 있지 않습니다.!!!" },
+                    app.Run(() => result = app.Form.printWorkLabel(label, "^XA^FDnone^FS^XZ")));
+            }
+            finally
+            {
+                symbol.SetValue(app.Form, found);
+            }
+            Assert.False(result);
+            Assert.Equal(printed, File.ReadAllText(app.PrinterFile));
         }
     }
 }
