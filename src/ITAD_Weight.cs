@@ -35,7 +35,8 @@ namespace ITAD
 
         // Network
         public static string networkPath = @"\\203.0.113.19\palettelabel";
-        public static NetworkCredential credentials = new NetworkCredential(@"itad", @"<password>");
+        // The share's login comes from the settings (config.xml), set when the form is made.
+        public static NetworkCredential credentials;
         private byte[] m_barrImg1;
         SerialPortManager _spManager;
 
@@ -103,9 +104,10 @@ namespace ITAD
                 gStrPubTopic = config.instance.PUBTOPIC;
                 gStrSubTopic = config.instance.SUBTOPIC;
                 gStrPrintSubTopic = config.instance.PRINTSUBTOPIC;
+                credentials = new NetworkCredential(config.instance.SHAREUSER, config.instance.SHAREPASSWORD);
 
                 // Min Pool Size 20 opens 20 connections as soon as the pool is first used.
-                strConn = "Data Source=" + gStrSqlIp + ";Initial Catalog=ITAD;User ID=sa;Password=<password>;Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
+                strConn = "Data Source=" + gStrSqlIp + ";Initial Catalog=ITAD;User ID=" + config.instance.MSSQLUSER + ";Password=" + config.instance.MSSQLPASSWORD + ";Pooling=true;Min Pool Size=20;Max Pool Size=100;Connection Timeout=15";
 
                 Conn = new SqlConnection(strConn);
             }
@@ -1110,7 +1112,9 @@ namespace ITAD
 
             int itadPic = 0;
             int.TryParse(gStrLabel, out itadPic);
-            // Picture capture using VLC Player
+            // Picture capture using VLC Player; without a snapshot the path stays empty, so the
+            // no-photo placeholder is stored rather than an earlier pallet's photo.
+            gStrMerialFullPath = string.Empty;
 
             if (VLCInput.IsPlaying)
             {
@@ -1173,10 +1177,17 @@ namespace ITAD
                 {
                     Connection printerConnection = new UsbConnection(strSymbol);
                     printerConnection.Open();
-
-                    ZebraPrinter printer = ZebraPrinterFactory.GetInstance(printerConnection);
-                    printer.SendCommand(strZpl, "UTF-8");
-                    return true;
+                    try
+                    {
+                        ZebraPrinter printer = ZebraPrinterFactory.GetInstance(printerConnection);
+                        printer.SendCommand(strZpl, "UTF-8");
+                        return true;
+                    }
+                    finally
+                    {
+                        // The printer is released after each label, so the next one can open it.
+                        printerConnection.Close();
+                    }
                 }
                 else if (string.IsNullOrWhiteSpace(strSymbol) && !string.IsNullOrWhiteSpace(strPrintName))
                 {
@@ -1612,8 +1623,7 @@ namespace ITAD
 
             Point point_ReSet = new Point(point.X + 1, point.Y + 1);
             lbResult.Size = new Size(500, 600);
-            // The string passed is used as the font family name, and its size is 30.
-            lbResult.Font = new Font("굴림, 36pt, style=Bold", 30); // 글자 Size
+            lbResult.Font = new Font("굴림", 30, FontStyle.Bold); // 글자 Size
             lbResult.Location = point_ReSet;
 
             lbResult.Hide();

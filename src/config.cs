@@ -12,11 +12,15 @@ namespace ITAD
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(config));
 
         public string MSSQLIP { get; set; }
+        public string MSSQLUSER { get; set; }
+        public string MSSQLPASSWORD { get; set; }
         public string ROLE { get; set; }
         public string PUBTOPIC { get; set; }
         public string SUBTOPIC { get; set; }
         public string PRINTSUBTOPIC { get; set; }
         public string CAMERA { get; set; }
+        public string SHAREUSER { get; set; }
+        public string SHAREPASSWORD { get; set; }
 
         public static void Load()
         {

@@ -1,7 +1,8 @@
 // Stand-in for Zebra's SDK for .NET (label printers on USB), which no registry serves here.
 // Discovery finds one printer only when the environment variable ZEBRA_PRINTER_FILE names a file;
 // SendCommand appends what it is sent to that file in the encoding given, so printed labels can be
-// read there. Without the variable no printer is found.
+// read there. Without the variable no printer is found. As a USB device, a printer is held by one
+// open connection at a time: Open refuses it until the connection holding it is closed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,10 +15,13 @@ namespace Zebra.Sdk.Comm
     {
         string SimpleConnectionName { get; }
         void Open();
+        void Close();
     }
 
     public class UsbConnection : Connection
     {
+        private static readonly HashSet<string> held = new HashSet<string>();
+
         public UsbConnection(string symbolicName)
         {
             SimpleConnectionName = symbolicName;
@@ -27,6 +31,19 @@ namespace Zebra.Sdk.Comm
 
         public void Open()
         {
+            lock (held)
+            {
+                if (!held.Add(SimpleConnectionName))
+                    throw new IOException("The printer " + SimpleConnectionName + " is held by another open connection.");
+            }
+        }
+
+        public void Close()
+        {
+            lock (held)
+            {
+                held.Remove(SimpleConnectionName);
+            }
         }
     }
 }

@@ -161,26 +161,35 @@ namespace ITAD.Tests
         }, answer);
 
         // Runs an action on the UI thread and answers every modal window it opens: the answer
-        // callback may act on the window first; then its text is taken and it is closed.
+        // callback may act on the window first; then its text is taken and it is closed. Each
+        // window is answered on its own thread, so a message that a worker thread shows while the
+        // UI thread waits for it is answered too.
         public List<string> Run(Action action, Action<Form> answer = null)
         {
             var texts = new List<string>();
             var done = Form.BeginInvoke(action);
             while (!done.AsyncWaitHandle.WaitOne(100))
             {
-                On(() =>
+                try
                 {
-                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible && f.Modal).ToList())
-                    {
-                        answer?.Invoke(dialog);
-                        if (dialog.IsDisposed || !dialog.Visible)
-                            continue;
-                        var field = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(field != null ? (string)field.GetValue(dialog)
-                            : dialog.Controls.Find("lblMessage", true).FirstOrDefault()?.Text ?? dialog.Text);
-                        dialog.Close();
-                    }
-                });
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+                        dialog.Invoke((Action)(() =>
+                        {
+                            if (!dialog.Visible || !dialog.Modal)
+                                return;
+                            answer?.Invoke(dialog);
+                            if (dialog.IsDisposed || !dialog.Visible)
+                                return;
+                            var field = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            texts.Add(field != null ? (string)field.GetValue(dialog)
+                                : dialog.Controls.Find("lblMessage", true).FirstOrDefault()?.Text ?? dialog.Text);
+                            dialog.Close();
+                        }));
+                }
+                catch (Exception e) when (e is InvalidOperationException || e is ObjectDisposedException)
+                {
+                    // A window opened or closed meanwhile; it is looked at again on the next round.
+                }
             }
             Form.EndInvoke(done);
             return texts;

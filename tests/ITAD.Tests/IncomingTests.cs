@@ -205,6 +205,20 @@ namespace ITAD.Tests
             var next = (string)Scalar("SELECT TOP 1 label FROM palettelabel WHERE user_name = @p0 ORDER BY label DESC", "인쇄고객");
             Assert.Equal(long.Parse(label.Substring(1)) + 1, long.Parse(next.Substring(1)));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PDF WHERE customer = @p0", "인쇄고객")));
+
+            // With the camera not playing, the label gets the no-photo placeholder, not the last snapshot.
+            var camera = app.Find<Vlc.DotNet.Forms.VlcControl>("VLCInput");
+            app.On(camera.Stop);
+            try
+            {
+                Assert.Equal(new[] { "카메라가 연결되어 있지 않습니다.!!!" }, app.Click("btnPrintLabel"));
+            }
+            finally
+            {
+                app.On(camera.Play);
+            }
+            Assert.Equal(File.ReadAllBytes(Path.Combine(app.Work, @"C:\\VELVIVIO_ITAD\\nophoto.png")),
+                Scalar("SELECT TOP 1 photo FROM palettelabel WHERE user_name = @p0 ORDER BY label DESC", "인쇄고객"));
         }
 
         [Fact]
