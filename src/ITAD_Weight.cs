@@ -1399,14 +1399,12 @@ namespace ITAD
             if (iRowIndex == -1)
                 return;
 
-            string line = dbGridStocked.Rows[iRowIndex].Cells[1].FormattedValue.ToString();
-            string nEmployee = dbGridStocked.Rows[iRowIndex].Cells[2].FormattedValue.ToString();
-            // The cells are read as columns 1, 2 and 3, which hold the customer, label and date,
-            // so the names line, nEmployee and label do not match their contents.
-            string label = dbGridStocked.Rows[iRowIndex].Cells[3].FormattedValue.ToString();
+            string userName = dbGridStocked.Rows[iRowIndex].Cells[1].FormattedValue.ToString();
+            string palette = dbGridStocked.Rows[iRowIndex].Cells[2].FormattedValue.ToString();
+            string regDate = dbGridStocked.Rows[iRowIndex].Cells[3].FormattedValue.ToString();
 
-            string picFilePath = line + @"\" + label;
-            ShowPhoto photoFrm = new ShowPhoto(picFilePath, nEmployee);
+            string picFilePath = userName + @"\" + regDate;
+            ShowPhoto photoFrm = new ShowPhoto(picFilePath, palette);
             photoFrm.punchPhoto.SizeMode = PictureBoxSizeMode.StretchImage;
             photoFrm.punchPhoto.Image = pltPhoto.Image;
             photoFrm.setTitle("파레트 사진");
