@@ -371,7 +371,6 @@ namespace ITAD
                 @" ORDER BY pdf.date DESC";
 
             SqlCommand command = new SqlCommand(strSql, Conn);
-            command = new SqlCommand(strSql, Conn);
             SqlDataReader reader = command.ExecuteReader();
 
             while (reader.Read())
@@ -407,7 +406,6 @@ namespace ITAD
                             @" AND SUBSTRING(stockeddate, 0, 11) LIKE '%' + @pdfDate + '%' ORDER BY label DESC";
 
             SqlCommand command = new SqlCommand(strSql, Conn);
-            command = new SqlCommand(strSql, Conn);
             command.Parameters.AddWithValue("@user_name", userName);
             // Substring(0, 10) needs the date text to be at least 10 characters; shorter values
             // throw.
@@ -437,7 +435,6 @@ namespace ITAD
                             @" FROM palettelabel GROUP BY user_num, user_name, SUBSTRING(stockeddate, 0, 11) ORDER BY SUBSTRING(stockeddate, 0, 11) DESC";
 
             SqlCommand command = new SqlCommand(strSql, Conn);
-            command = new SqlCommand(strSql, Conn);
             SqlDataReader reader = command.ExecuteReader();
 
             while (reader.Read())
@@ -507,7 +504,6 @@ namespace ITAD
             }
 
             SqlCommand command = new SqlCommand(strSql, Conn);
-            command = new SqlCommand(strSql, Conn);
             // strUser_num can be null, so it is replaced with an empty string before being used as
             // a parameter value.
             command.Parameters.AddWithValue("@user_num", strUser_num ?? string.Empty);
@@ -612,7 +608,7 @@ namespace ITAD
             // gStrLabel can be null, so it is replaced with an empty string before being used as a
             // parameter value.
             command.Parameters.AddWithValue("@label", gStrLabel ?? string.Empty);
-            int result = command.ExecuteNonQuery();
+            command.ExecuteNonQuery();
 
             MessageBox.Show("수정 되었습니다.");
 
@@ -730,7 +726,6 @@ namespace ITAD
         private void btnPrintLabel_Click(object sender, EventArgs e)
         {
             config.Load();
-            string labelFile = config.instance.PUBTOPIC;
             if (Conn.State == ConnectionState.Closed)
             {
                 Conn.Open();
@@ -872,11 +867,7 @@ namespace ITAD
                             var strCount = tBxPrnCnt.Text;
                             string buffer = string.Empty;
 
-                            buffer = "";
-
                             string symbol = "^XA";
-
-                            buffer = "";
 
 
                             // ^CI28 selects UTF-8 and ^CW maps font 1 to the TTF on the printer's
@@ -920,11 +911,6 @@ namespace ITAD
 
                             buffer += "^XZ";
 
-                            // print and labelFile are assigned but not read afterwards in this
-                            // method.
-                            var print = strLabelNo + "#" + buffer;
-
-                            labelFile = @"PALETTE LABEL";
                             Func<string, string, bool> svcAsync = printWorkLabel;
                             var svcAR = svcAsync.BeginInvoke(strLabelNo, buffer, null, null);
 
@@ -953,7 +939,7 @@ namespace ITAD
                             command.Parameters.AddWithValue("@label", strLabelNo);
                             // The label is printed before any insert. If an insert below throws, a
                             // printed label has no matching rows.
-                            var result = command.ExecuteNonQuery();
+                            command.ExecuteNonQuery();
 
                             strSql = "INSERT INTO planetc(user_num, user_name, etc, etcreal, storagestartdate,storageenddate,collectiondate,regdate, label) ";
                             var storageStartDate = string.Empty;
@@ -992,7 +978,7 @@ namespace ITAD
                                     command.Parameters.AddWithValue("@collectiondate", strStkDt);
                                     command.Parameters.AddWithValue("@regdate", strRegDt);
                                     command.Parameters.AddWithValue("@label", strLabelNo);
-                                    result = command.ExecuteNonQuery();
+                                    command.ExecuteNonQuery();
                                 }
                             }
 
@@ -1032,7 +1018,6 @@ namespace ITAD
                             }
 
 
-                            string strPub = string.Empty;
                             byte[] photocode = null;
                             // gStrLabel must be set before the snapshot because captureVLCPlayer3
                             // names the PNG after it.
@@ -1052,7 +1037,7 @@ namespace ITAD
 
                             var stream1 = new FileStream(gStrMerialFullPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                             m_barrImg1 = new byte[Convert.ToInt32(m_lmageFileLength1)];
-                            var res1 = stream1.Read(m_barrImg1, 0, Convert.ToInt32(m_lmageFileLength1));
+                            stream1.Read(m_barrImg1, 0, Convert.ToInt32(m_lmageFileLength1));
 
                             stream1.Close();
                             photocode = m_barrImg1.ToArray();
@@ -1102,16 +1087,12 @@ namespace ITAD
         }
         private void captureVLCPlayer3(string strPic)
         {
-            string dateTime = string.Format(DateTime.Now.AddDays(0).ToString("yyyy-MM-dd"), "%Y-%m-%d");
-
             string picDir = @"c:\Temp\";
             if (!Directory.Exists(picDir))
             {
                 Directory.CreateDirectory(picDir);
             }
 
-            int itadPic = 0;
-            int.TryParse(gStrLabel, out itadPic);
             // Picture capture using VLC Player; without a snapshot the path stays empty, so the
             // no-photo placeholder is stored rather than an earlier pallet's photo.
             gStrMerialFullPath = string.Empty;
@@ -1463,7 +1444,7 @@ namespace ITAD
                 var rs = result.ToString();
 
                 // Names are unique only through this check; the insert below does not enforce it.
-                if (int.Parse(rs.ToString()) > 0)
+                if (int.Parse(rs) > 0)
                 {
                     MessageBox.Show(userName + @"(은/는) 이미 등록된 고객입니다. ");
                     return;
@@ -1663,7 +1644,6 @@ namespace ITAD
         {
             int first;
             int middle;
-            int last;
             string strBind = "";
 
             for (int i = 0; i < str.Length; i++)
@@ -1832,9 +1812,6 @@ namespace ITAD
             // grid's date format.
             var fileName = pdfDate.Replace("-", "").Replace(" ", "").Replace(":", "").Replace(".", "") + ".pdf";
 
-            var homePath =
-           (RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? "HOMEPATH" : "HOME");
-
             var filePath = @"C:\temp\" + userName + @"\";
 
             if (!Directory.Exists(filePath))
@@ -1936,7 +1913,6 @@ namespace ITAD
                              @" FROM planitad WHERE label = @label ";
 
             SqlCommand command = new SqlCommand(strSql, Conn);
-            command = new SqlCommand(strSql, Conn);
             command.Parameters.AddWithValue("@label", palette);
             SqlDataReader reader = command.ExecuteReader();
 
